@@ -161,7 +161,7 @@ namespace SysConfigApp
             {
                 var client = new Baidu.Aip.Ocr.Ocr(BLL.SysConfigInfo.CurrentOrgan.APIKEY, BLL.SysConfigInfo.CurrentOrgan.SECRETKEY);
                 byte[] imgbytes = File.ReadAllBytes(this.picPhoto.ImageLocation);
-                var response = client.IdCardFront(imgbytes, null);
+                var response = client.Idcard(imgbytes, "front", null);
                 // Only "normal" goes on to read the fields; every other status, known or not,
                 // shows a message and leaves the previous results unchanged.
                 switch (response["image_status"].ToString())
