@@ -14,7 +14,6 @@ using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
-using System.Web;
 using Newtonsoft.Json.Linq;
 
 namespace Stubs
@@ -22,14 +21,15 @@ namespace Stubs
     public class OcrRequestCreator : IWebRequestCreate
     {
         private static HttpListener listener;
+        private static Uri server;
 
         public WebRequest Create(Uri uri)
         {
-            var server = new Uri(ConfigurationManager.AppSettings["OcrServer"]);
             lock (typeof(OcrRequestCreator))
             {
                 if (listener == null)
                 {
+                    server = new Uri(ConfigurationManager.AppSettings["OcrServer"]);
                     listener = new HttpListener();
                     listener.Prefixes.Add(server.GetLeftPart(UriPartial.Authority) + "/");
                     listener.Start();
@@ -80,7 +80,7 @@ namespace Stubs
             string form;
             using (var reader = new StreamReader(request.InputStream, Encoding.UTF8))
                 form = reader.ReadToEnd();
-            string image = HttpUtility.ParseQueryString(form)["image"];
+            string image = form.Split('&').Where(p => p.StartsWith("image=")).Select(p => Uri.UnescapeDataString(p.Substring(6).Replace('+', ' '))).FirstOrDefault();
             string file = Path.GetTempFileName();
             try
             {
