@@ -97,14 +97,24 @@ namespace Tests
         public static List<string> Run(Action trigger, params Action<Form>[] handlers)
         {
             var seen = new List<string>();
-            var handled = new HashSet<Form>();
+            var handled = new Dictionary<Form, DateTime>();
             var queue = new Queue<Action<Form>>(handlers);
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !handled.Contains(f)).ToList())
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
                 {
-                    handled.Add(f);
+                    if (handled.ContainsKey(f))
+                    {
+                        // A window its handler left open is closed, so that a test never hangs.
+                        if (DateTime.Now - handled[f] > TimeSpan.FromSeconds(20) && handled.Remove(f))
+                        {
+                            seen.Add("left open: " + f.Text);
+                            f.DialogResult = DialogResult.Cancel;
+                        }
+                        continue;
+                    }
+                    handled[f] = DateTime.Now;
                     var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     seen.Add(text != null ? (string)text.GetValue(f) : f.Text);
                     var handler = queue.Count > 0 ? queue.Dequeue() : Answer(DialogResult.Cancel);

@@ -317,9 +317,10 @@ namespace PM
                 frm纠纷信息.Text = "纠纷登记";
                 if (frm纠纷信息.ShowDialog() == DialogResult.OK)
                 {
-                    int rowindex = this.dgvEnf.RowCount;
-                    this.dgvEnf.Rows[rowindex - 1].Selected = true;
-                    this.dgvEnf.CurrentCell = this.dgvEnf.Rows[rowindex - 1].Cells[0];
+                    // The list is sorted newest first, so the new case is found by its row.
+                    var row = this.dgvEnf.Rows.Cast<DataGridViewRow>().First(r => ((DataRowView)r.DataBoundItem).Row == dr);
+                    row.Selected = true;
+                    this.dgvEnf.CurrentCell = row.Cells[0];
                 }
             }
         }
