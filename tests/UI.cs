@@ -23,6 +23,11 @@ namespace Tests
             if (Directory.Exists(dir)) Directory.Delete(dir, true);
             Directory.CreateDirectory(dir);
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "SysConfig.xml"), Path.Combine(dir, "SysConfig.xml"));
+            // The templates are read from the program's folder, which under the test host is the host's.
+            string templates = Path.Combine(Application.StartupPath, "模板");
+            Directory.CreateDirectory(templates);
+            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "模板")))
+                File.Copy(file, Path.Combine(templates, Path.GetFileName(file)), true);
             SysConfigInfo.Login(1);
         }
 
@@ -135,7 +140,7 @@ namespace Tests
         }
 
         /// <summary>Puts a case in through the data stand-in, as another desk would have registered it.</summary>
-        public static Enforcement.案件Row AddCase(string name, DateTime filed, 案件状态 status, int committee = 1, bool visible = true, string respondent = "", string address = "")
+        public static Enforcement.案件Row AddCase(string name, DateTime filed, 案件状态 status, int committee = 1, bool visible = true, string respondent = "", string address = "", Action<Enforcement.案件Row> with = null)
         {
             var dt = new Enforcement.案件DataTable();
             var dr = dt.New案件Row();
@@ -152,6 +157,7 @@ namespace Tests
             dr.案件来源 = 案件来源.上门申请.ToString();
             dr.案件状态 = status.ToString();
             dr.是否显示 = visible;
+            if (with != null) with(dr);
             dt.Add案件Row(dr);
             Assert.Equal("OK", EnforceInfo._BnsEnforcement.SaveEnforcement(dt));
             var q = new Enforcement.查询条件DataTable();
