@@ -13,7 +13,7 @@ namespace Tests
         private static readonly string Scene = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "scene.png");
 
         /// <summary>Lays a picture under the camera stand-in's lens (appSetting CameraScene).</summary>
-        public static void LayScene(int width = 320, int height = 240)
+        internal static void LayScene(int width = 320, int height = 240)
         {
             using (var bmp = new Bitmap(width, height))
             using (var g = Graphics.FromImage(bmp))
@@ -24,7 +24,7 @@ namespace Tests
             }
         }
 
-        public static void ClearScene()
+        internal static void ClearScene()
         {
             File.Delete(Scene);
         }

@@ -12,13 +12,6 @@ namespace Tests
 {
     public class FilingTests
     {
-        private static Enforcement.案件Row Saved(string name)
-        {
-            var q = new Enforcement.查询条件DataTable();
-            q.Add查询条件Row("申请人姓名 = @n", "@n", name);
-            return EnforceInfo._BnsEnforcement.GetEnforcementsByConditions(q).Cast<Enforcement.案件Row>().Single();
-        }
-
         [Fact]
         public void FilingReviewAcceptsWithRegisterOrRefuses()
         {
@@ -40,11 +33,11 @@ namespace Tests
             Assert.Equal(new[] { "立案审查", "立案审查" }, messages);
             // CharsPerLine 20: an ASCII line holds 39 characters.
             Assert.Equal(new[] { 39, 39, 22 }, summary.Split(new[] { Environment.NewLine }, StringSplitOptions.None).Select(l => l.Length));
-            var accepted = Saved("F1甲");
+            var accepted = UI.Saved("F1甲").Single();
             Assert.Equal("调查取证", accepted.案件状态);
             Assert.Equal("★★", accepted.办理进度);
             Assert.Equal(new DateTime(2026, 3, 5), EnforceInfo._BnsEnforcement.Load002ByID(accepted.案件ID)[0].受理日期);
-            var refused = Saved("F1乙");
+            var refused = UI.Saved("F1乙").Single();
             Assert.Equal("不符合调解条件", refused.案件状态);
             Assert.Equal(0, EnforceInfo._BnsEnforcement.Load002ByID(refused.案件ID).Count);
             Assert.Null(EnforceInfo._enforcement.案件.GetChanges());

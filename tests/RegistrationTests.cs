@@ -26,13 +26,6 @@ namespace Tests
             };
         }
 
-        private static Enforcement.案件Row[] Saved(string name)
-        {
-            var q = new Enforcement.查询条件DataTable();
-            q.Add查询条件Row("申请人姓名 = @n", "@n", name);
-            return EnforceInfo._BnsEnforcement.GetEnforcementsByConditions(q).Cast<Enforcement.案件Row>().ToArray();
-        }
-
         [Fact]
         public void RegisteredCaseIsSavedSelectedFoundAgainAndEdited()
         {
@@ -48,7 +41,7 @@ namespace Tests
             var grid = UI.Get<DataGridView>(uc, "dgvEnf");
             var selected = (Enforcement.案件Row)((DataRowView)grid.SelectedRows[0].DataBoundItem).Row;
             Assert.Equal("R1甲", selected.申请人姓名);
-            Assert.Equal(Saved("R1甲").Single().案件ID, selected.案件ID);
+            Assert.Equal(UI.Saved("R1甲").Single().案件ID, selected.案件ID);
             Assert.Null(EnforceInfo._enforcement.案件.GetChanges());
 
             uc = UI.Open("咨询接待");
@@ -59,7 +52,7 @@ namespace Tests
             Assert.Equal(SysConfigInfo.CurrentUser.姓名, dr.登记人姓名);
 
             UI.Click(uc, "btnUpdate", Fill(new Dictionary<string, string> { ["纠纷类型"] = "婚姻家庭纠纷" }));
-            Assert.Equal("婚姻家庭纠纷", Saved("R1甲").Single().纠纷类型);
+            Assert.Equal("婚姻家庭纠纷", UI.Saved("R1甲").Single().纠纷类型);
         }
 
         [Fact]
@@ -115,8 +108,8 @@ namespace Tests
             Assert.Equal(new[] { "回收站", "彻底删除后将无法恢复！请确认：是否要彻底删除所选纠纷信息？" }, messages);
             Assert.Equal(new[] { "R3乙", "R3甲" }, before);
             Assert.Empty(after);
-            Assert.True(Saved("R3甲").Single().是否显示);
-            Assert.Empty(Saved("R3乙"));
+            Assert.True(UI.Saved("R3甲").Single().是否显示);
+            Assert.Empty(UI.Saved("R3乙"));
         }
     }
 }

@@ -160,9 +160,15 @@ namespace Tests
             if (with != null) with(dr);
             dt.Add案件Row(dr);
             Assert.Equal("OK", EnforceInfo._BnsEnforcement.SaveEnforcement(dt));
+            return Saved(name).Last();
+        }
+
+        /// <summary>The cases the data stand-in holds for this applicant.</summary>
+        public static Enforcement.案件Row[] Saved(string name)
+        {
             var q = new Enforcement.查询条件DataTable();
             q.Add查询条件Row("申请人姓名 = @n", "@n", name);
-            return EnforceInfo._BnsEnforcement.GetEnforcementsByConditions(q).Cast<Enforcement.案件Row>().Last();
+            return EnforceInfo._BnsEnforcement.GetEnforcementsByConditions(q).Cast<Enforcement.案件Row>().ToArray();
         }
 
         /// <summary>The applicants of the listed cases whose names carry the tag.</summary>

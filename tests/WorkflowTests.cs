@@ -9,13 +9,6 @@ namespace Tests
 {
     public class WorkflowTests
     {
-        private static Enforcement.案件Row Saved(string name)
-        {
-            var q = new Enforcement.查询条件DataTable();
-            q.Add查询条件Row("申请人姓名 = @n", "@n", name);
-            return EnforceInfo._BnsEnforcement.GetEnforcementsByConditions(q).Cast<Enforcement.案件Row>().Single();
-        }
-
         /// <summary>Adds a record in FrmSFB003List or FrmSFB007List.</summary>
         private static Action<Form> AddRecord(string text)
         {
@@ -35,7 +28,7 @@ namespace Tests
             UI.Select(uc, "W1甲");
             UI.Click(uc, "btn调查取证", AddRecord("走访邻居"));
 
-            var dr = Saved("W1甲");
+            var dr = UI.Saved("W1甲").Single();
             Assert.Equal("走访邻居", EnforceInfo._BnsEnforcement.Load003ByID(dr.案件ID)[0].调查内容);
             Assert.Equal("调解中", dr.案件状态);
             Assert.Equal("★★★", dr.办理进度);
@@ -65,7 +58,7 @@ namespace Tests
             });
             UI.Click(uc, "btn回访当事人", AddRecord("双方满意"));
 
-            var dr = Saved("W2甲");
+            var dr = UI.Saved("W2甲").Single();
             Assert.Equal("已结案", dr.案件状态);
             Assert.Equal(new DateTime(2026, 4, 1), dr.调解日期);
             Assert.Equal("调解员乙", dr.人民调解员姓名);
@@ -85,9 +78,9 @@ namespace Tests
             messages.AddRange(UI.Click(uc, "btn提交结案审查", UI.Answer(DialogResult.Yes)));
 
             Assert.Equal(new[] { "是否真的要提交结案审查？", "当前案件不是调解及不予结案状态，不能提交结案审查！", "是否真的要提交结案审查？" }, messages);
-            Assert.Equal("调解中", Saved("W3乙").案件状态);
-            Assert.Equal("待结案审查", Saved("W3甲").案件状态);
-            Assert.Equal("★★★★", Saved("W3甲").办理进度);
+            Assert.Equal("调解中", UI.Saved("W3乙").Single().案件状态);
+            Assert.Equal("待结案审查", UI.Saved("W3甲").Single().案件状态);
+            Assert.Equal("★★★★", UI.Saved("W3甲").Single().办理进度);
             Assert.Equal(new[] { "W3乙" }, UI.Listed("W3"));
         }
 
@@ -102,10 +95,10 @@ namespace Tests
             UI.Select(uc, "W4乙");
             UI.Click(uc, "btn结案审查", f => UI.Press(f, "不通过"));
 
-            Assert.Equal("审查通过", Saved("W4甲").案件状态);
-            Assert.Equal("★★★★★", Saved("W4甲").办理进度);
-            Assert.Equal("调解中", Saved("W4乙").案件状态);
-            Assert.Equal("★★★", Saved("W4乙").办理进度);
+            Assert.Equal("审查通过", UI.Saved("W4甲").Single().案件状态);
+            Assert.Equal("★★★★★", UI.Saved("W4甲").Single().办理进度);
+            Assert.Equal("调解中", UI.Saved("W4乙").Single().案件状态);
+            Assert.Equal("★★★", UI.Saved("W4乙").Single().办理进度);
         }
 
         [Fact]
@@ -122,8 +115,8 @@ namespace Tests
             }, UI.Answer(DialogResult.OK));
 
             Assert.Equal(new[] { "案卷归档", "请填写卷号！" }, messages);
-            Assert.Equal("已归档", Saved("W5甲").案件状态);
-            Assert.Equal("★★★★★★", Saved("W5甲").办理进度);
+            Assert.Equal("已归档", UI.Saved("W5甲").Single().案件状态);
+            Assert.Equal("★★★★★★", UI.Saved("W5甲").Single().办理进度);
             UI.Open("案件台账");
             Assert.Equal("2026-001", EnforceInfo._enforcement.案件.Cast<Enforcement.案件Row>().Single(r => r.申请人姓名 == "W5甲").卷号);
         }

@@ -65,6 +65,24 @@ namespace PM
         }
 
         /// <summary>
+        /// 只读、整行单选的列表，按给出的列名显示
+        /// </summary>
+        protected static DataGridView NewGrid(params string[] aryColumns)
+        {
+            var dgv = new DataGridView();
+            dgv.AllowUserToAddRows = false;
+            dgv.AllowUserToDeleteRows = false;
+            dgv.ReadOnly = true;
+            dgv.MultiSelect = false;
+            dgv.RowHeadersVisible = false;
+            dgv.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            dgv.AutoGenerateColumns = false;
+            foreach (string column in aryColumns)
+                dgv.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = column, HeaderText = column, Width = 150 });
+            return dgv;
+        }
+
+        /// <summary>
         /// 增加一个按钮，按加入先后从右向左排列
         /// </summary>
         protected Button AddButton(string strText, EventHandler onClick)

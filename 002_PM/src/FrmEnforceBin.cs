@@ -12,7 +12,7 @@ namespace PM
     /// </summary>
     public class FrmEnforceBin : FrmCaseBase
     {
-        private readonly DataGridView dgvBin = new DataGridView();
+        private readonly DataGridView dgvBin = NewGrid("申请日期", "申请人姓名", "被申请人姓名", "纠纷类型", "案件状态");
         private Enforcement.案件DataTable dt案件;
 
         public FrmEnforceBin()
@@ -20,15 +20,6 @@ namespace PM
             this.Text = "回收站";
             this.ClientSize = new Size(800, 480);
             this.lbl案件.Text = "已删除的纠纷信息";
-            dgvBin.AllowUserToAddRows = false;
-            dgvBin.AllowUserToDeleteRows = false;
-            dgvBin.ReadOnly = true;
-            dgvBin.MultiSelect = false;
-            dgvBin.RowHeadersVisible = false;
-            dgvBin.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            dgvBin.AutoGenerateColumns = false;
-            foreach (string column in new[] { "申请日期", "申请人姓名", "被申请人姓名", "纠纷类型", "案件状态" })
-                dgvBin.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = column, HeaderText = column, Width = 150 });
             dgvBin.Dock = DockStyle.Fill;
             this.tlpFields.Visible = false;
             this.Controls.Add(dgvBin);

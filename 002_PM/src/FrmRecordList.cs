@@ -10,7 +10,7 @@ namespace PM
     /// </summary>
     public abstract class FrmRecordList : FrmCaseBase
     {
-        private readonly DataGridView dgvRecords = new DataGridView();
+        private readonly DataGridView dgvRecords;
         protected readonly DateTimePicker dtp时间 = new DateTimePicker();
         protected readonly TextBox tbx内容 = new TextBox();
         protected DataTable dtRecords;
@@ -18,15 +18,8 @@ namespace PM
         protected FrmRecordList(string strTime, string strText)
         {
             this.ClientSize = new Size(720, 520);
-            dgvRecords.AllowUserToAddRows = false;
-            dgvRecords.AllowUserToDeleteRows = false;
-            dgvRecords.ReadOnly = true;
-            dgvRecords.MultiSelect = false;
-            dgvRecords.RowHeadersVisible = false;
-            dgvRecords.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            dgvRecords.AutoGenerateColumns = false;
-            dgvRecords.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = strTime, HeaderText = strTime, Width = 180 });
-            dgvRecords.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = strText, HeaderText = strText, AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill });
+            dgvRecords = NewGrid(strTime, strText);
+            dgvRecords.Columns[1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             this.Text = strText.Substring(0, 2) + "记录";
             AddField(this.Text, dgvRecords, 240);
             AddField(strTime, dtp时间);
