@@ -32,7 +32,7 @@ namespace PM
             this.tlpFields.Dock = DockStyle.Fill;
             this.tlpFields.ColumnCount = 2;
             this.tlpFields.AutoScroll = true;
-            this.tlpFields.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 150F));
+            this.tlpFields.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 210F));
             this.tlpFields.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
             this.flpButtons.Dock = DockStyle.Bottom;
             this.flpButtons.Height = 52;

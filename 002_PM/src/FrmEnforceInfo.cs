@@ -25,6 +25,7 @@ namespace PM
         public FrmEnforceInfo()
         {
             this.ClientSize = new Size(720, 640);
+            this.lbl案件.Visible = false;
             foreach (string party in Parties)
             {
                 foreach (string field in PartyFields)
@@ -63,8 +64,11 @@ namespace PM
         private void FrmEnforceInfo_Load(object sender, EventArgs e)
         {
             foreach (var pair in fields)
-                pair.Value.Text = Convert.ToString(dr案件[pair.Key]);
-            cbx案件来源.Text = dr案件.案件来源;
+            {
+                if (pair.Value is ComboBox) ((ComboBox)pair.Value).SelectedItem = dr案件[pair.Key];
+                else pair.Value.Text = Convert.ToString(dr案件[pair.Key]);
+            }
+            cbx案件来源.SelectedItem = dr案件.案件来源;
             dtp申请日期.Value = dr案件.申请日期;
         }
 
