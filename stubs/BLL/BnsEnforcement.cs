@@ -71,17 +71,7 @@ namespace BLL.EnfService
 
         private string Save(DataTable changes, DataTable store, bool newKey)
         {
-            try
-            {
-                StubData.Apply(changes, store, store.PrimaryKey[0].ColumnName, newKey);
-                StubData.Save(Data, FILE);
-                return "OK";
-            }
-            catch (Exception ex)
-            {
-                Data.RejectChanges();
-                return ex.Message;
-            }
+            return StubData.Commit(changes, store, newKey, FILE);
         }
     }
 }

@@ -44,17 +44,7 @@ namespace BLL.WebService
 
         public string SaveAttachments(SysConfig.附件DataTable dt附件)
         {
-            try
-            {
-                StubData.Apply(dt附件, Data.附件, "附件ID", true);
-                StubData.Save(Data, FILE);
-                return "OK";
-            }
-            catch (Exception ex)
-            {
-                Data.RejectChanges();
-                return ex.Message;
-            }
+            return StubData.Commit(dt附件, Data.附件, true, FILE);
         }
     }
 }

@@ -35,10 +35,29 @@ namespace BLL
         }
 
         /// <summary>
+        /// Applies the changes to the stored table and writes the DataSet: "OK", or the error with
+        /// nothing applied.
+        /// </summary>
+        public static string Commit(DataTable changes, DataTable store, bool newKey, string name)
+        {
+            try
+            {
+                Apply(changes, store, store.PrimaryKey[0].ColumnName, newKey);
+                Save(store.DataSet, name);
+                return "OK";
+            }
+            catch (Exception ex)
+            {
+                store.DataSet.RejectChanges();
+                return ex.Message;
+            }
+        }
+
+        /// <summary>
         /// Applies added, modified and deleted rows to the stored table, matched on the key column.
         /// Added rows get the next free key when newKey is set.
         /// </summary>
-        public static void Apply(DataTable changes, DataTable store, string key, bool newKey)
+        private static void Apply(DataTable changes, DataTable store, string key, bool newKey)
         {
             if (changes == null) return;
             foreach (DataRow row in changes.Rows)
