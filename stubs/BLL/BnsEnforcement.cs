@@ -1,7 +1,6 @@
 // Stand-in for the case web service BnsEnforcement (its server is not part of this project).
 // It keeps the Enforcement DataSet in Enforcement.xml under appSetting DataPath, read on first
 // use and written after every change.
-using System;
 using System.Data;
 using System.Linq;
 
