@@ -44,6 +44,24 @@ namespace Tests
         }
 
         [Fact]
+        public void AfterAFreshStartAcceptingChangesTheSavedCaseInPlace()
+        {
+            var saved = UI.AddCase("F4甲", DateTime.Today, 案件状态.未立案审查);
+            // A second start of the program: the data services read what the first start saved.
+            EnforceInfo._BnsEnforcement = new BnsEnforcement();
+            SysConfigInfo._BnsSysConfig = new BLL.WebService.BnsSysConfig();
+            int stored = EnforceInfo._BnsEnforcement.GetEnforcementsByConditions(new Enforcement.查询条件DataTable()).Count;
+            var uc = UI.Open("立案审查");
+            UI.Select(uc, "F4甲");
+            UI.Click(uc, "btn立案审查", f => UI.Press(f, "受理"));
+
+            Assert.Equal(stored, EnforceInfo._BnsEnforcement.GetEnforcementsByConditions(new Enforcement.查询条件DataTable()).Count);
+            var accepted = UI.Saved("F4甲").Single();
+            Assert.Equal(saved.案件ID, accepted.案件ID);
+            Assert.Equal("调查取证", accepted.案件状态);
+        }
+
+        [Fact]
         public void RegisterIsExportedFilledWithTheSeal()
         {
             UI.AddCase("F2甲", DateTime.Today, 案件状态.未立案审查, respondent: "F2乙", with: dr =>

@@ -25,6 +25,8 @@ namespace BLL
             var ds = new T();
             string file = FileOf(name);
             if (File.Exists(file)) ds.ReadXml(file);
+            // What a service has stored is handed out unchanged; Mono's ReadXml leaves the rows Added.
+            ds.AcceptChanges();
             return ds;
         }
 
