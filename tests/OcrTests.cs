@@ -96,6 +96,10 @@ namespace Tests
             Assert.Equal(new DateTime(1991, 3, 4), frm.PersonBorn);
             Assert.Equal(new DateTime(2010, 5, 6), frm.FirstDate);
             Assert.Equal(new DateTime(2016, 5, 6), frm.BeginDate);
+
+            Assert.StartsWith("驾驶证识别失败，请重试！", Recognize(frm, Card("证号 310101199103041234", "姓名 王五", "性别 男", "国籍 中国", "住址 天津市和平区",
+                "出生日期 1992-07-08", "初次领证日期 2012-09-10", "准驾车型 C1", "有效起始日期 2018年", "有效期限 6年")).Single());
+            Assert.Equal(new[] { "李四", "110101199001021234", "B2" }, new[] { frm.PersonName, frm.IDCardNo, frm.DrvLicense });
         }
 
         [Fact]
@@ -113,6 +117,10 @@ namespace Tests
             Assert.Equal("大众牌SVW7182", frm.BrandModel);
             Assert.Equal(new DateTime(2015, 3, 12), frm.FirstDate);
             Assert.Equal(new DateTime(2015, 3, 20), frm.BeginDate);
+
+            Assert.StartsWith("行驶证识别失败，请重试！", Recognize(frm, Card("号牌号码 沪B67890", "车辆类型 小型轿车", "所有人 赵六", "住址 上海市黄浦区", "使用性质 非营运",
+                "品牌型号 丰田牌TV7250", "车辆识别代号 LVGBE40K8EG123456", "发动机号码 654321", "注册日期 2016-04-13", "发证日期 2016年")).Single());
+            Assert.Equal(new[] { "京A12345", "王五", "大众牌SVW7182" }, new[] { frm.VehicleID, frm.OwnerName, frm.BrandModel });
         }
 
         [Fact]
@@ -143,6 +151,10 @@ namespace Tests
 
             Assert.Equal(new[] { "没有识别结果！" }, UI.Click(frm, "btnOK"));
             Assert.Equal(DialogResult.None, frm.DialogResult);
+
+            Assert.Empty(Recognize(frm, Card("姓名 张三", "性别 男", "民族 汉", "出生 1990年1月2日", "住址 北京市东城区", "公民身份号码 110101199001021234")));
+            Assert.StartsWith("身份证识别失败，请重试！", Recognize(frm, Card("姓名 李四", "性别 女", "民族 回", "出生 1991年", "住址 上海市黄浦区", "公民身份号码 310101199103041234")).Single());
+            Assert.Equal(new[] { "张三", "男", "汉", "110101199001021234" }, new[] { frm.PersonName, frm.PersonSex, frm.PersonNation, frm.IDCardNo });
         }
     }
 }

@@ -142,22 +142,26 @@ namespace SysConfigApp
                 }
 
                 // Dates arrive as eight digits, yyyyMMdd: "19900512" becomes "1990-05-12". A
-                // shorter string throws, and the catch below reports it. A failure part way leaves
-                // the labels assigned before it already filled.
+                // shorter string throws before any label is assigned, and the catch below reports
+                // it.
                 string strDate;
+
+                strDate = result["words_result"]["出生日期"]["words"].ToString();
+                DateTime born = Convert.ToDateTime(strDate.Substring(0, 4) + "-" + strDate.Substring(4, 2) + "-" + strDate.Substring(6, 2));
+                strDate = result["words_result"]["初次领证日期"]["words"].ToString();
+                DateTime firstDate = Convert.ToDateTime(strDate.Substring(0, 4) + "-" + strDate.Substring(4, 2) + "-" + strDate.Substring(6, 2));
+                strDate = result["words_result"]["有效起始日期"]["words"].ToString();
+                DateTime beginDate = Convert.ToDateTime(strDate.Substring(0, 4) + "-" + strDate.Substring(4, 2) + "-" + strDate.Substring(6, 2));
 
                 this.PersonName = result["words_result"]["姓名"]["words"].ToString();
                 this.PersonSex = result["words_result"]["性别"]["words"].ToString();
-                strDate = result["words_result"]["出生日期"]["words"].ToString();
-                this.PersonBorn = Convert.ToDateTime(strDate.Substring(0, 4) + "-" + strDate.Substring(4, 2) + "-" + strDate.Substring(6, 2));
+                this.PersonBorn = born;
                 this.PersonAddress = result["words_result"]["住址"]["words"].ToString();
                 this.IDCardNo = result["words_result"]["证号"]["words"].ToString();
                 this.Nationality = result["words_result"]["国籍"]["words"].ToString();
                 this.DrvLicense = result["words_result"]["准驾车型"]["words"].ToString();
-                strDate = result["words_result"]["初次领证日期"]["words"].ToString();
-                this.FirstDate = Convert.ToDateTime(strDate.Substring(0, 4) + "-" + strDate.Substring(4, 2) + "-" + strDate.Substring(6, 2));
-                strDate = result["words_result"]["有效起始日期"]["words"].ToString();
-                this.BeginDate = Convert.ToDateTime(strDate.Substring(0, 4) + "-" + strDate.Substring(4, 2) + "-" + strDate.Substring(6, 2));
+                this.FirstDate = firstDate;
+                this.BeginDate = beginDate;
                 this.Duration = result["words_result"]["有效期限"]["words"].ToString();
 
             }

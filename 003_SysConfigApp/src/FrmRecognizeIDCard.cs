@@ -196,13 +196,15 @@ namespace SysConfigApp
                     return;
                 }
 
+                string s = response["words_result"]["出生"]["words"].ToString();
+                // The birth field is expected as eight digits, yyyyMMdd, e.g. "19900101" becomes
+                // "1990-01-01"; a shorter string throws before any field changes and is reported
+                // by the catch below.
+                DateTime born = Convert.ToDateTime(s.Substring(0, 4) + "-" + s.Substring(4, 2) + "-" + s.Substring(6, 2));
                 this.PersonName = response["words_result"]["姓名"]["words"].ToString();
                 this.PersonSex = response["words_result"]["性别"]["words"].ToString();
                 this.PersonNation = response["words_result"]["民族"]["words"].ToString();
-                string s = response["words_result"]["出生"]["words"].ToString();
-                // The birth field is expected as eight digits, yyyyMMdd, e.g. "19900101" becomes
-                // "1990-01-01"; a shorter string throws and is reported by the catch below.
-                this.PersonBorn = Convert.ToDateTime(s.Substring(0, 4) + "-" + s.Substring(4, 2) + "-" + s.Substring(6, 2));
+                this.PersonBorn = born;
                 this.PersonAddress = response["words_result"]["住址"]["words"].ToString();
                 this.IDCardNo = response["words_result"]["公民身份号码"]["words"].ToString();
             }

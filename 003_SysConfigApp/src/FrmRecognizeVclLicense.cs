@@ -230,6 +230,14 @@ namespace SysConfigApp
                     MessageBox.Show("识别结果数量有误，请重试！" + result["words_result_num"].ToString(), "出错提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
+                var dd = result["words_result"]["注册日期"]["words"].ToString();
+                // The service's date text is taken as eight digits, year-month-day, e.g.
+                // "20150312" becomes "2015-03-12". A shorter string throws here, before any label
+                // is written, and ends in the catch below.
+                DateTime firstDate = Convert.ToDateTime(dd.Substring(0, 4) + "-" + dd.Substring(4, 2) + "-" + dd.Substring(6, 2));
+                dd = result["words_result"]["发证日期"]["words"].ToString();
+                DateTime beginDate = Convert.ToDateTime(dd.Substring(0, 4) + "-" + dd.Substring(4, 2) + "-" + dd.Substring(6, 2));
+
                 // Fields are written one at a time. If a later key is missing, the labels already
                 // set keep the new values.
                 VehicleID = result["words_result"]["号牌号码"]["words"].ToString();
@@ -240,14 +248,8 @@ namespace SysConfigApp
                 BrandModel = result["words_result"]["品牌型号"]["words"].ToString();
                 EngineNo = result["words_result"]["发动机号码"]["words"].ToString();
                 VIN = result["words_result"]["车辆识别代号"]["words"].ToString();
-
-                var dd = result["words_result"]["注册日期"]["words"].ToString();
-                // The service's date text is taken as eight digits, year-month-day, e.g.
-                // "20150312" becomes "2015-03-12". A shorter string throws here and ends in the
-                // catch below.
-                FirstDate = Convert.ToDateTime(dd.Substring(0, 4) + "-" + dd.Substring(4, 2) + "-" + dd.Substring(6, 2));
-                dd = result["words_result"]["发证日期"]["words"].ToString();
-                BeginDate = Convert.ToDateTime(dd.Substring(0, 4) + "-" + dd.Substring(4, 2) + "-" + dd.Substring(6, 2));
+                FirstDate = firstDate;
+                BeginDate = beginDate;
             }
             catch (Exception ex)
             {
