@@ -84,8 +84,8 @@ namespace SysConfigApp
 
         private void btn拍照上传_Click(object sender, EventArgs e)
         {
-            var frm = new FrmTakePhoto();
-            if (frm.ShowDialog() == DialogResult.OK) Upload(frm.ImgPath);
+            using (var frm = new FrmTakePhoto())
+                if (frm.ShowDialog() == DialogResult.OK) Upload(frm.ImgPath);
         }
 
         private void btn选择文件上传_Click(object sender, EventArgs e)

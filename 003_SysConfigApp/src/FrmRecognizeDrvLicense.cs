@@ -77,12 +77,14 @@ namespace SysConfigApp
         {
             try
             {
-                Common.FrmTakePhoto frmPhoto = new Common.FrmTakePhoto();
-                if (frmPhoto.ShowDialog() == DialogResult.OK)
+                using (Common.FrmTakePhoto frmPhoto = new Common.FrmTakePhoto())
                 {
-                    // Recognize reads the image from ImageLocation, so the path must be set first.
-                    picPhoto.ImageLocation = frmPhoto.ImgPath;
-                    Recognize();
+                    if (frmPhoto.ShowDialog() == DialogResult.OK)
+                    {
+                        // Recognize reads the image from ImageLocation, so the path must be set first.
+                        picPhoto.ImageLocation = frmPhoto.ImgPath;
+                        Recognize();
+                    }
                 }
             }
             catch

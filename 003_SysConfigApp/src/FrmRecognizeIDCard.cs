@@ -112,11 +112,13 @@ namespace SysConfigApp
             // whatever its cause.
             try
             {
-                var frm = new Common.FrmTakePhoto();
-                // Cancelling the capture keeps the earlier photo and results.
-                if (frm.ShowDialog() != DialogResult.OK) return;
-                this.picPhoto.ImageLocation = frm.ImgPath;
-                Recognize();
+                using (var frm = new Common.FrmTakePhoto())
+                {
+                    // Cancelling the capture keeps the earlier photo and results.
+                    if (frm.ShowDialog() != DialogResult.OK) return;
+                    this.picPhoto.ImageLocation = frm.ImgPath;
+                    Recognize();
+                }
             }
             catch
             {

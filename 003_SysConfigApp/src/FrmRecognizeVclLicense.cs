@@ -173,11 +173,13 @@ namespace SysConfigApp
             // its own errors, so they never reach this handler.
             try
             {
-                FrmTakePhoto frm = new FrmTakePhoto();
-                if (frm.ShowDialog() == DialogResult.OK)
+                using (FrmTakePhoto frm = new FrmTakePhoto())
                 {
-                    picPhoto.ImageLocation = frm.ImgPath;
-                    Recognize();
+                    if (frm.ShowDialog() == DialogResult.OK)
+                    {
+                        picPhoto.ImageLocation = frm.ImgPath;
+                        Recognize();
+                    }
                 }
             }
             catch
