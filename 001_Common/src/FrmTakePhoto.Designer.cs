@@ -95,7 +95,7 @@ namespace Common
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "速拍仪拍照上传";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmTakePhoto_FormClosing);
-            this.Load += new System.EventHandler(this.FrmUpgrade_Load);
+            this.Load += new System.EventHandler(this.FrmTakePhoto_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.axCam_Ocx1)).EndInit();

@@ -23,7 +23,7 @@ namespace Common
         /// Each check that fails writes lblMessage and returns, leaving the device closed and the
         /// button disabled.
         /// </summary>
-        private void FrmUpgrade_Load(object sender, EventArgs e)
+        private void FrmTakePhoto_Load(object sender, EventArgs e)
         {
             int iCamCount=0;
 

@@ -560,7 +560,7 @@ namespace PM
                 frm回访记录.ShowDialog();
             }
         }
-        private void btn拍照司法材料_Click(object sender, EventArgs e)
+        private void btn拍照上传司法材料_Click(object sender, EventArgs e)
         {
             if (this.dgvEnf.SelectedRows.Count == 0)
             {
@@ -940,7 +940,7 @@ namespace PM
             this.btn拍照上传司法材料.Size = new System.Drawing.Size(174, 36);
             this.btn拍照上传司法材料.Text = "拍照上传司法材料";
             this.btn拍照上传司法材料.Visible = false;
-            this.btn拍照上传司法材料.Click += new System.EventHandler(this.btn拍照司法材料_Click);
+            this.btn拍照上传司法材料.Click += new System.EventHandler(this.btn拍照上传司法材料_Click);
             // 
             // btn提交结案审查
             // 
