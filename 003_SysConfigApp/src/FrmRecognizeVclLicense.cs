@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using Baidu.Aip.Ocr;
-using System.Collections.Generic;
 using Newtonsoft.Json.Linq;
 using Common;
 using BLL;
@@ -221,10 +220,7 @@ namespace SysConfigApp
 
                 var image = File.ReadAllBytes(picPhoto.ImageLocation);
 
-                // 可选参数
-                Dictionary<string, object> dic1 = null;
-
-                var result = client.VehicleLicense(image, dic1);
+                var result = client.VehicleLicense(image, null);
                 // Exactly ten fields are expected. Any other count stops before any label is
                 // written, so earlier results stay on screen.
                 if (Convert.ToInt32(result["words_result_num"]) != 10)
@@ -232,13 +228,13 @@ namespace SysConfigApp
                     MessageBox.Show("识别结果数量有误，请重试！" + result["words_result_num"].ToString(), "出错提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                var dd = result["words_result"]["注册日期"]["words"].ToString();
+                var strDate = result["words_result"]["注册日期"]["words"].ToString();
                 // The service's date text is taken as eight digits, year-month-day, e.g.
                 // "20150312" becomes "2015-03-12". A shorter string throws here, before any label
                 // is written, and ends in the catch below.
-                DateTime firstDate = Convert.ToDateTime(dd.Substring(0, 4) + "-" + dd.Substring(4, 2) + "-" + dd.Substring(6, 2));
-                dd = result["words_result"]["发证日期"]["words"].ToString();
-                DateTime beginDate = Convert.ToDateTime(dd.Substring(0, 4) + "-" + dd.Substring(4, 2) + "-" + dd.Substring(6, 2));
+                DateTime firstDate = Convert.ToDateTime(strDate.Substring(0, 4) + "-" + strDate.Substring(4, 2) + "-" + strDate.Substring(6, 2));
+                strDate = result["words_result"]["发证日期"]["words"].ToString();
+                DateTime beginDate = Convert.ToDateTime(strDate.Substring(0, 4) + "-" + strDate.Substring(4, 2) + "-" + strDate.Substring(6, 2));
 
                 // Fields are written one at a time. If a later key is missing, the labels already
                 // set keep the new values.
