@@ -62,7 +62,7 @@ namespace Common
                     // The break fires at iBytesPerLine-1 or iBytesPerLine bytes, since the count
                     // resets after each break; with CharsPerLine 10, ASCII lines hold 19
                     // characters.
-                    if (System.Math.Abs(System.Math.IEEERemainder((double)iBytesCount, (double)iBytesPerLine)) <= 1
+                    if (System.Math.Abs(System.Math.IEEERemainder(iBytesCount, iBytesPerLine)) <= 1
                         && iBytesCount>1)
                     {
                         strNewText += System.Environment.NewLine;

@@ -697,7 +697,7 @@ namespace PM
                 cnn.Open();
                 // This loop walks the table itself, not the sorted view, so the sheet does not
                 // follow the grid's newest-first order.
-                foreach (Enforcement.案件Row dr in (Enforcement.案件DataTable)EnforceInfo._enforcement.案件)
+                foreach (Enforcement.案件Row dr in EnforceInfo._enforcement.案件)
                 {
                     cmd.CommandText = @"insert into [Sheet1$] ([F1],[F2],[F3],[F4],[F5],[F6],[F7],[F8],[F9],[F10],[F11],[F12],[F13]) values (@P1,@P2,@P3,@P4,@P5,@P6,@P7,@P8,@P9,@P10,@P11,@P12,@P13)";
                     // OLE DB parameters are bound by position, not by name. The AddWithValue calls
