@@ -198,11 +198,11 @@ namespace SysConfigApp
                     return;
                 }
 
-                string s = response["words_result"]["出生"]["words"].ToString();
+                string strDate = response["words_result"]["出生"]["words"].ToString();
                 // The birth field is expected as eight digits, yyyyMMdd, e.g. "19900101" becomes
                 // "1990-01-01"; a shorter string throws before any field changes and is reported
                 // by the catch below.
-                DateTime born = Convert.ToDateTime(s.Substring(0, 4) + "-" + s.Substring(4, 2) + "-" + s.Substring(6, 2));
+                DateTime born = Convert.ToDateTime(strDate.Substring(0, 4) + "-" + strDate.Substring(4, 2) + "-" + strDate.Substring(6, 2));
                 this.PersonName = response["words_result"]["姓名"]["words"].ToString();
                 this.PersonSex = response["words_result"]["性别"]["words"].ToString();
                 this.PersonNation = response["words_result"]["民族"]["words"].ToString();
